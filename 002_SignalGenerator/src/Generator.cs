@@ -108,8 +108,9 @@ namespace Signal_Generator
                 sweepTMs = 10000;
 
             // Must be set before numSamples is computed and before the format chunk is written,
-            // since both read this field.
+            // since both read this field; the bytes per second follow the rate.
             formatChunk.dwSamplesPerSecond = sampleRate;
+            formatChunk.dwBytesPerSecond = sampleRate * formatChunk.wFrameSize;
             // Default example: 44100 samples/s * 10 s = 441000 samples, and at 2 bytes each the
             // data chunk holds 882000 bytes.
             uint numSamples = formatChunk.dwSamplesPerSecond * (uint)(sweepTMs / 1000);
@@ -230,9 +231,9 @@ namespace Signal_Generator
                     {
                         // The phase grows with the square of the sample index, so the
                         // instantaneous frequency rises steadily across the sweep.
-                        // (i+1)*(i+1)/sweepTime is computed in uint arithmetic before converting
-                        // to double.
-                        short tmp = (short)(const_F * Math.Sin(0.45 * Math.PI / sampleRate * ((i + 1u) * (i + 1u) / sweepTime - 1u)));
+                        // (i+1)*(i+1)/sweepTime is computed in long arithmetic, wide enough for
+                        // every sample of a 5 s sweep, before converting to double.
+                        short tmp = (short)(const_F * Math.Sin(0.45 * Math.PI / sampleRate * ((i + 1L) * (i + 1L) / sweepTime - 1L)));
                         writer.Write(tmp);
                     }
                     break;
@@ -247,8 +248,9 @@ namespace Signal_Generator
             System.Media.SoundPlayer player = new System.Media.SoundPlayer(stream);
 
             
-            // PlayLooping returns at once and keeps replaying the whole stream until the player is
-            // stopped.
+            // Load reads the whole stream before the writer closes it; PlayLooping then returns at
+            // once and keeps replaying the sound until the player is stopped.
+            player.Load();
             player.PlayLooping();
             writer.Close();
             return player;

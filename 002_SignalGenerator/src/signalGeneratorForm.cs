@@ -918,8 +918,9 @@ namespace Signal_Generator
 
             // This runs on the generator thread and reads the fields as they stand when the thread
             // starts. It assigns signal here, so signal stays null until the generator returns.
-            // The stop and restart paths rely on that null check.
-            signal = Generator.PlaySignal(wfrequency,
+            // The stop and restart paths rely on that null check. The player it replaces, in one
+            // step, is stopped once the new one plays.
+            SoundPlayer previous = Interlocked.Exchange(ref signal, Generator.PlaySignal(wfrequency,
 
                                           wSweepTime,
 
@@ -927,7 +928,11 @@ namespace Signal_Generator
 
                                           bWaveShape,
 
-                                          wamplitude);
+                                          wamplitude));
+
+            if (previous != null)
+
+                previous.Stop();
 
         }
 
