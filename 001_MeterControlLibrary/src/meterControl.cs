@@ -27,14 +27,17 @@ namespace MeterControlLibrary {
 
         void DrawScale(PaintEventArgs e) {
             Font levelFont=new Font(FontFamily.GenericSansSerif,6F);
+            Brush foreBrush=new SolidBrush(this.ForeColor);
             // Labels 0 to 10 sit at x=10*ind, so "0" is at x=10 and "10" at x=110, a third of the
             // way down.
             for(ushort ind=1;ind<=11;ind++) {
                 String barNumber=Convert.ToString(ind-1);
                 e.Graphics.DrawString(barNumber,this.Font,
-                    new SolidBrush(this.ForeColor),10*ind,this.ClientSize.Height/3);
+                    foreBrush,10*ind,this.ClientSize.Height/3);
             }
-            e.Graphics.DrawString("Level",levelFont,new SolidBrush(this.ForeColor),55,this.ClientSize.Height-20);
+            e.Graphics.DrawString("Level",levelFont,foreBrush,55,this.ClientSize.Height-20);
+            foreBrush.Dispose();
+            levelFont.Dispose();
         }
 
         void DrawNeedle(PaintEventArgs e) {
@@ -50,6 +53,7 @@ namespace MeterControlLibrary {
                 endPoint.X=needleValue+20;
             }
             e.Graphics.DrawLine(needlePen,startPoint,endPoint);
+            needlePen.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs e) {
@@ -62,6 +66,8 @@ namespace MeterControlLibrary {
             DrawBody(e,brush,borderPen,rect);
             DrawScale(e);
             DrawNeedle(e);
+            brush.Dispose();
+            borderPen.Dispose();
         }
     }
 }

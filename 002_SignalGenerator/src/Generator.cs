@@ -98,12 +98,12 @@ namespace Signal_Generator
             chunkHeaderSize = 8;
 
             //we'll need this later when we write the data
-            ushort sweepTMs;
+            uint sweepTMs;
 
             // 6-frequency sweep lasts sweepTime seconds
             // else 10 seconds 
             if (waveShape == 6)
-                sweepTMs = (ushort)(sweepTime * 1000);
+                sweepTMs = (uint)(sweepTime * 1000);
             else
                 sweepTMs = 10000;
 

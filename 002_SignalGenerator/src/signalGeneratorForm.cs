@@ -292,6 +292,12 @@ namespace Signal_Generator
 
         {
 
+            //wait for a signal that is still being built, so that it is stopped too
+
+            if (generatorThread != null)
+
+                generatorThread.Join();
+
             //stop the signal only if one is playing
 
             if (signal != null)
@@ -918,8 +924,8 @@ namespace Signal_Generator
 
             // This runs on the generator thread and reads the fields as they stand when the thread
             // starts. It assigns signal here, so signal stays null until the generator returns.
-            // The stop and restart paths rely on that null check. The player it replaces, in one
-            // step, is stopped once the new one plays.
+            // The restart paths rely on that null check; Stop waits for this thread first. The
+            // player it replaces, in one step, is stopped once the new one plays.
             SoundPlayer previous = Interlocked.Exchange(ref signal, Generator.PlaySignal(wfrequency,
 
                                           wSweepTime,
@@ -1386,7 +1392,7 @@ namespace Signal_Generator
 
             "48000",
 
-            "82000",
+            "88200",
 
             "96000",
 
