@@ -1,9 +1,3 @@
-using System;
-using System.Drawing;
-using System.Runtime.InteropServices;
-using System.ComponentModel;
-using System.Windows.Forms;
-
 //this defines includes .net libraries stored in "USING" statements
 
 using System;
