@@ -113,7 +113,7 @@ namespace Signal_Generator
             formatChunk.dwBytesPerSecond = sampleRate * formatChunk.wFrameSize;
             // Default example: 44100 samples/s * 10 s = 441000 samples, and at 2 bytes each the
             // data chunk holds 882000 bytes.
-            uint numSamples = formatChunk.dwSamplesPerSecond * (uint)(sweepTMs / 1000);
+            uint numSamples = formatChunk.dwSamplesPerSecond * (sweepTMs / 1000);
             dataChunk.dwFormatChunkSize = numSamples * formatChunk.wFrameSize;
 
             //calculate header file size in bytes

@@ -221,7 +221,7 @@ namespace Signal_Generator
             levelKnob.Value = 10; //set the level knob value
 
             // The needle is set to 10 to match the level knob value set just above.
-            levelMeterControl.NeedleValue = (UInt16)10;
+            levelMeterControl.NeedleValue = 10;
 
         }
 
