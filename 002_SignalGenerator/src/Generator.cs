@@ -47,13 +47,13 @@ namespace Signal_Generator
     class WaveDataChunk
     {
         public uint dwGroupID;  
-        public uint dwFormatChunkSize;
+        public uint dwChunkSize;
 
 
         public WaveDataChunk()
         {
             dwGroupID = 0x61746164;     
-            dwFormatChunkSize = 0;     
+            dwChunkSize = 0;     
         }
     }
 
@@ -114,11 +114,11 @@ namespace Signal_Generator
             // Default example: 44100 samples/s * 10 s = 441000 samples, and at 2 bytes each the
             // data chunk holds 882000 bytes.
             uint numSamples = formatChunk.dwSamplesPerSecond * (sweepTMs / 1000);
-            dataChunk.dwFormatChunkSize = numSamples * formatChunk.wFrameSize;
+            dataChunk.dwChunkSize = numSamples * formatChunk.wFrameSize;
 
             //calculate header file size in bytes
             header.dwFileLength = (uint)(riffTypeSize + chunkHeaderSize + formatChunk.dwFormatChunkSize + chunkHeaderSize +
-                                  dataChunk.dwFormatChunkSize);
+                                  dataChunk.dwChunkSize);
             //writing the actual data
 
             writer.Write(header.dwGroupID);                     // riff id
@@ -135,7 +135,7 @@ namespace Signal_Generator
             writer.Write(formatChunk.wFrameSize);               // block align
             writer.Write(formatChunk.wBitsPerSample);           // bits per sample
             writer.Write(dataChunk.dwGroupID);                  // data chunk
-            writer.Write(dataChunk.dwFormatChunkSize);
+            writer.Write(dataChunk.dwChunkSize);
 
             // main part of the file
             var t = 2 * Math.PI * frequency / formatChunk.dwSamplesPerSecond;
