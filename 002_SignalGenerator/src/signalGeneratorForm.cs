@@ -376,7 +376,7 @@ namespace Signal_Generator
 
         //select sawtooth waveform
 
-        private void sawtoothRadioButton4_CheckedChanged(object sender, System.EventArgs e)
+        private void sawtoothRadioButton_CheckedChanged(object sender, System.EventArgs e)
 
         {
 
@@ -1588,7 +1588,7 @@ namespace Signal_Generator
 
             this.sawtoothRadioButton.UseVisualStyleBackColor = true;
 
-            this.sawtoothRadioButton.CheckedChanged += new System.EventHandler(this.sawtoothRadioButton4_CheckedChanged);
+            this.sawtoothRadioButton.CheckedChanged += new System.EventHandler(this.sawtoothRadioButton_CheckedChanged);
 
             //
 
